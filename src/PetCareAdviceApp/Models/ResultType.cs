@@ -1,0 +1,7 @@
+namespace PetCareAdviceApp.Models
+{
+    public enum ResultType
+    {
+        Parrot, Parakeet, Domestic, Labrador, Golden, Terrier, Collie, Pitbull
+    }
+}

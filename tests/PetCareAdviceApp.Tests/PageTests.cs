@@ -18,6 +18,8 @@ namespace PetCareAdviceApp.Tests
         [InlineData("/", "Pet Care Advice")]
         [InlineData("/Home/About", "Application description:")]
         [InlineData("/Home/Contact", "Your contact page.")]
+        [InlineData("/Client", "<h1>Client</h1>")]
+        [InlineData("/Result", "<h1>Result</h1>")]
         public async Task PageAnswersWithItsText(string path, string text)
         {
             var response = await app.Client.GetAsync(path);

@@ -1,0 +1,56 @@
+using System.Net;
+using System.Text.RegularExpressions;
+using System.Threading.Tasks;
+using Xunit;
+
+namespace PetCareAdviceApp.Tests
+{
+    [Collection("App")]
+    public class ManagerTests
+    {
+        private readonly AppFixture app;
+
+        public ManagerTests(AppFixture app)
+        {
+            this.app = app;
+        }
+
+        [Theory]
+        [InlineData("/Manager/Add", "/Manager", "Rocky")]
+        [InlineData("/Home/Add", "/Home/Results", "Kiwi")]
+        public async Task AddedResultIsListedAtManager(string path, string target, string pet)
+        {
+            var response = await app.Post(path, ("Result1", pet), ("Result2", "lively"), ("Type", "1"));
+
+            Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
+            Assert.Equal(target, response.Headers.Location.OriginalString);
+            Assert.Contains($"<td>Parakeet</td><td>{pet}</td><td>lively</td>", await app.Client.GetStringAsync("/Manager"));
+        }
+
+        [Fact]
+        public async Task EmptyActivityShowsFormWithMessage()
+        {
+            var response = await app.Post("/Manager/Add", ("Result1", "Shadow"), ("Result2", ""), ("Type", "1"));
+
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            Assert.Contains("Tell how active your pet is", await response.Content.ReadAsStringAsync());
+            Assert.DoesNotContain("Shadow", await app.Client.GetStringAsync("/Manager"));
+        }
+
+        [Fact]
+        public async Task RemoveTakesOutCheckedResultOnly()
+        {
+            await app.Post("/Manager/Add", ("Result1", "Coco"), ("Result2", "calm"), ("Type", "0"));
+            await app.Post("/Manager/Add", ("Result1", "Bella"), ("Result2", "calm"), ("Type", "0"));
+            string page = await app.Client.GetStringAsync("/Manager/Remove");
+            string id = Regex.Match(page, "name=\"resultIds\" value=\"(\\d+)\" /> Coco").Groups[1].Value;
+
+            var response = await app.Post("/Manager/Remove", ("resultIds", id));
+
+            Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
+            string results = await app.Client.GetStringAsync("/Manager");
+            Assert.DoesNotContain("Coco", results);
+            Assert.Contains("Bella", results);
+        }
+    }
+}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Hosting.Server.Features;
@@ -29,6 +30,14 @@ namespace PetCareAdviceApp.Tests
         {
             var form = fields.Select(f => new KeyValuePair<string, string>(f.Name, f.Value));
             return Client.PostAsync(path, new FormUrlEncodedContent(form));
+        }
+
+        // Checks the box of the given pet on a Remove page and posts it.
+        public async Task<HttpResponseMessage> Remove(string path, string pet)
+        {
+            string page = await Client.GetStringAsync(path);
+            string id = Regex.Match(page, $"name=\"resultIds\" value=\"(\\d+)\" /> {pet} ").Groups[1].Value;
+            return await Post(path, ("resultIds", id));
         }
 
         public void Dispose()

@@ -1,5 +1,4 @@
 using System.Net;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -42,10 +41,8 @@ namespace PetCareAdviceApp.Tests
         {
             await app.Post("/Manager/Add", ("Result1", "Coco"), ("Result2", "calm"), ("Type", "0"));
             await app.Post("/Manager/Add", ("Result1", "Bella"), ("Result2", "calm"), ("Type", "0"));
-            string page = await app.Client.GetStringAsync("/Manager/Remove");
-            string id = Regex.Match(page, "name=\"resultIds\" value=\"(\\d+)\" /> Coco").Groups[1].Value;
 
-            var response = await app.Post("/Manager/Remove", ("resultIds", id));
+            var response = await app.Remove("/Manager/Remove", "Coco");
 
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             string results = await app.Client.GetStringAsync("/Manager");

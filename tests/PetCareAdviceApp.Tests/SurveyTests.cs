@@ -1,6 +1,5 @@
 using System.Net;
 using System.Net.Http;
-using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -50,10 +49,8 @@ namespace PetCareAdviceApp.Tests
         {
             await PostSurvey("Whiskers");
             await PostSurvey("Mittens");
-            string page = await app.Client.GetStringAsync("/Home/Remove");
-            string id = Regex.Match(page, "name=\"resultIds\" value=\"(\\d+)\" /> Whiskers").Groups[1].Value;
 
-            var response = await app.Post("/Home/Remove", ("resultIds", id));
+            var response = await app.Remove("/Home/Remove", "Whiskers");
 
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
             string results = await app.Client.GetStringAsync("/Home/Results");

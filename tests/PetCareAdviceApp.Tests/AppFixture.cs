@@ -32,12 +32,13 @@ namespace PetCareAdviceApp.Tests
             return Client.PostAsync(path, new FormUrlEncodedContent(form));
         }
 
-        // Checks the box of the given pet on a Remove page and posts it.
-        public async Task<HttpResponseMessage> Remove(string path, string pet)
+        // Checks the box of the given pet on a Remove page and posts it, as the given client if one is given.
+        public async Task<HttpResponseMessage> Remove(string path, string pet, HttpClient client = null)
         {
             string page = await Client.GetStringAsync(path);
             string id = Regex.Match(page, $"name=\"resultIds\" value=\"(\\d+)\" /> {pet} ").Groups[1].Value;
-            return await Post(path, ("resultIds", id));
+            var form = new FormUrlEncodedContent(new[] { new KeyValuePair<string, string>("resultIds", id) });
+            return await (client ?? Client).PostAsync(path, form);
         }
 
         public void Dispose()

@@ -1,4 +1,5 @@
 using System.Net;
+using System.Net.Http;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -16,7 +17,7 @@ namespace PetCareAdviceApp.Tests
 
         [Theory]
         [InlineData("/Manager/Add", "/Manager", "Rocky")]
-        [InlineData("/Home/Add", "/Home/Results", "Kiwi")]
+        [InlineData("/Home/Add", "/Manager", "Kiwi")]
         public async Task AddedResultIsListedAtManager(string path, string target, string pet)
         {
             var response = await app.Post(path, ("Result1", pet), ("Result2", "lively"), ("Type", "1"));
@@ -37,11 +38,18 @@ namespace PetCareAdviceApp.Tests
         }
 
         [Fact]
-        public async Task RemoveTakesOutCheckedResultOnly()
+        public async Task RemoveTakesOutCheckedResultOnlyAfterLogin()
         {
             await app.Post("/Manager/Add", ("Result1", "Coco"), ("Result2", "calm"), ("Type", "0"));
             await app.Post("/Manager/Add", ("Result1", "Bella"), ("Result2", "calm"), ("Type", "0"));
+            using var visitor = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = app.Client.BaseAddress };
 
+            var refused = await app.Remove("/Manager/Remove", "Coco", visitor);
+
+            Assert.Contains("/Home/Login?ReturnUrl=%2FManager%2FRemove", refused.Headers.Location.OriginalString);
+            Assert.Contains("Coco", await app.Client.GetStringAsync("/Manager"));
+
+            await app.Post("/Home/Login", ("Name", "Anna"), ("Password", "secret123"));
             var response = await app.Remove("/Manager/Remove", "Coco");
 
             Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);

@@ -20,6 +20,7 @@ namespace PetCareAdviceApp.Tests
         [InlineData("/Home/Contact", "Your contact page.")]
         [InlineData("/Client", "<h1>Client</h1>")]
         [InlineData("/Result", "<h1>Result</h1>")]
+        [InlineData("/Home/Error", "An error occurred while processing your request.")]
         public async Task PageAnswersWithItsText(string path, string text)
         {
             var response = await app.Client.GetAsync(path);

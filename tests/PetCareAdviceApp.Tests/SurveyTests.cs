@@ -59,12 +59,12 @@ namespace PetCareAdviceApp.Tests
         }
 
         [Fact]
-        public async Task RemovingUnknownSurveyShowsErrorPage()
+        public async Task RemovingUnknownSurveyGoesBackToResults()
         {
             var response = await app.Post("/Home/Remove", ("resultIds", "0"));
 
-            Assert.Equal(HttpStatusCode.InternalServerError, response.StatusCode);
-            Assert.Contains("An error occurred while processing your request.", await response.Content.ReadAsStringAsync());
+            Assert.Equal(HttpStatusCode.Redirect, response.StatusCode);
+            Assert.Equal("Results", response.Headers.Location.OriginalString);
         }
     }
 }

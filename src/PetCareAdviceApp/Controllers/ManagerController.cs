@@ -1,3 +1,4 @@
+using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using PetCareAdviceApp.Models;
@@ -57,6 +58,7 @@ namespace PetCareAdviceApp.Controllers
         }
 
         [HttpPost]
+        [Authorize]
         public IActionResult Remove(int[] resultIds)
         {
             foreach (int resultId in resultIds)

@@ -8,7 +8,7 @@ namespace PetCareAdviceApp.Models
 
         public static void Login(Login newLogin)
         {
-            login.Add(newLogin);
+            lock (login) login.Add(newLogin);
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 
 
@@ -28,8 +29,7 @@ namespace PetCareAdviceApp.Models
 
         public Result()
         {
-            ResultId = nextId;
-            nextId++;
+            ResultId = Interlocked.Increment(ref nextId) - 1;
         }
     }
 

@@ -10,12 +10,12 @@ namespace PetCareAdviceApp.Models
        
         public static List<Result> GetAll()
         {
-            return results;
+            lock (results) return results.ToList();
         }
 
         public static void Add(Result newResult)
         {
-            results.Add(newResult);
+            lock (results) results.Add(newResult);
         }
 
         public static void Remove(int id)
@@ -23,12 +23,12 @@ namespace PetCareAdviceApp.Models
             Result resultToRemove = GetId(id);
 
 
-            results.Remove(resultToRemove);
+            lock (results) results.Remove(resultToRemove);
         }
 
         public static Result GetId(int id)
         {
-            return results.Single(x => x.ResultId == id);
+            lock (results) return results.SingleOrDefault(x => x.ResultId == id);
         }
 
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 
 namespace PetCareAdviceApp.Models
 {
@@ -30,8 +31,7 @@ namespace PetCareAdviceApp.Models
 
         public Survey()
         {
-            SurveyId = nextId;
-            nextId++;
+            SurveyId = Interlocked.Increment(ref nextId) - 1;
         }
 
 

@@ -10,12 +10,12 @@ namespace PetCareAdviceApp.Models
 
         public static List<Survey> GetAll()
         {
-            return survey;
+            lock (survey) return survey.ToList();
         }
 
         public static void Add(Survey newSurvey)
         {
-            survey.Add(newSurvey);
+            lock (survey) survey.Add(newSurvey);
         }
 
         public static void Remove(int id)
@@ -23,12 +23,12 @@ namespace PetCareAdviceApp.Models
             Survey surveyToRemove = GetId(id);
 
 
-            survey.Remove(surveyToRemove);
+            lock (survey) survey.Remove(surveyToRemove);
         }
 
         public static Survey GetId(int id)
         {
-            return survey.Single(x => x.SurveyId == id);
+            lock (survey) return survey.SingleOrDefault(x => x.SurveyId == id);
         }
 
 

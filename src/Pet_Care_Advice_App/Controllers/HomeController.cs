@@ -1,9 +1,13 @@
+using Microsoft.AspNetCore.Authentication;
+using Microsoft.AspNetCore.Authentication.Cookies;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using PetCareAdviceApp.Models;
 using PetCareAdviceApp.ViewModels;
 using System;
 using System.Collections.Generic;
+using System.Security.Claims;
+using System.Threading.Tasks;
 
 namespace Pet_Care_Advice_App.Controllers
 {
@@ -53,7 +57,7 @@ namespace Pet_Care_Advice_App.Controllers
 
                 ResultData.Add(newResult);
 
-                return Redirect("/Home/Results");
+                return Redirect("/Manager");
             }
 
             return View(addResultViewModel);
@@ -67,7 +71,7 @@ namespace Pet_Care_Advice_App.Controllers
         }
 
         [HttpPost]
-        public IActionResult Login(LoginViewModels loginViewModels)
+        public async Task<IActionResult> Login(LoginViewModels loginViewModels)
         {
             if (ModelState.IsValid)
             {
@@ -83,6 +87,8 @@ namespace Pet_Care_Advice_App.Controllers
 
 
                 LoginData.Login(newLogin);
+                await HttpContext.SignInAsync(new ClaimsPrincipal(new ClaimsIdentity(
+                    new[] { new Claim(ClaimTypes.Name, newLogin.Name) }, CookieAuthenticationDefaults.AuthenticationScheme)));
 
                 return Redirect("/Home/Results");
             }

@@ -28,8 +28,13 @@ namespace PetCareAdviceApp.Tests
 
         public Task<HttpResponseMessage> Post(string path, params (string Name, string Value)[] fields)
         {
+            return Post(Client, path, fields);
+        }
+
+        private static Task<HttpResponseMessage> Post(HttpClient client, string path, params (string Name, string Value)[] fields)
+        {
             var form = fields.Select(f => new KeyValuePair<string, string>(f.Name, f.Value));
-            return Client.PostAsync(path, new FormUrlEncodedContent(form));
+            return client.PostAsync(path, new FormUrlEncodedContent(form));
         }
 
         // Checks the box of the given pet on a Remove page and posts it, as the given client if one is given.
@@ -37,8 +42,7 @@ namespace PetCareAdviceApp.Tests
         {
             string page = await Client.GetStringAsync(path);
             string id = Regex.Match(page, $"name=\"resultIds\" value=\"(\\d+)\" /> {pet} ").Groups[1].Value;
-            var form = new FormUrlEncodedContent(new[] { new KeyValuePair<string, string>("resultIds", id) });
-            return await (client ?? Client).PostAsync(path, form);
+            return await Post(client ?? Client, path, ("resultIds", id));
         }
 
         public void Dispose()
